@@ -99,3 +99,12 @@ public class Form1 : System.Windows.Forms.Form
         }
     }
 }
+
+public static class Program
+{
+    [System.STAThread]
+    public static void Main()
+    {
+        System.Windows.Forms.Application.Run(new Form1());
+    }
+}

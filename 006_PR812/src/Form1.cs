@@ -31,7 +31,7 @@ namespace PR_8_12
             // Copies row N (zero-based, from the box) in front of the current last row, so the
             // copy keeps that row's style. Non-numeric text throws FormatException; an index
             // outside the existing rows throws.
-            this.dataGridView1.Rows.InsertCopy(Convert.ToInt32(this.textBox1.Text), this.dataGridView1.RowCount - 1);
+            this.dataGridView1.Rows.Insert(this.dataGridView1.RowCount - 1, (DataGridViewRow)this.dataGridView1.Rows[Convert.ToInt32(this.textBox1.Text)].Clone());
 
         }
     }
