@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Timer = System.Windows.Forms.Timer;
 using Xunit;
 
 // The forms share one display and one message loop: their tests run one at a time.
@@ -28,6 +29,37 @@ namespace Tests
         public static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        /// <summary>A click on the control, as its Click handlers get it.</summary>
+        public static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>Runs the action and closes the message box that it opens, as a person presses OK; returns the box's text.</summary>
+        public static string AnswerMessageBox(Action action)
+        {
+            string text = null;
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += delegate
+                {
+                    foreach (Form open in Application.OpenForms)
+                    {
+                        if (open.GetType().Name == "MessageBoxForm")
+                        {
+                            // Mono's message box keeps its text in this field.
+                            text = Field<string>(open, "msgbox_text");
+                            open.Close();
+                            break;
+                        }
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return text;
         }
 
         /// <summary>What the screen shows of the control's client area.</summary>

@@ -1,0 +1,20 @@
+using System.Drawing;
+using Xunit;
+
+namespace Tests
+{
+    public class PR22Tests
+    {
+        [Fact]
+        public void TheWindowShowsItsBackgroundPictureWithWhiteAsTransparencyKey()
+        {
+            using (var form = new PR_2_2.Form1())
+            {
+                form.Show();
+                Assert.Equal(Color.White, form.TransparencyKey);
+                Assert.NotNull(form.BackgroundImage);
+                Assert.True(Ui.Shows(Ui.Shot(form), form.ClientSize.Width / 2, form.ClientSize.Height / 2, Color.SteelBlue));
+            }
+        }
+    }
+}
