@@ -41,6 +41,8 @@ namespace Tests
             Item("startToolStripMenuItem").PerformClick();
         }
 
+        void Click(int peg) => Ui.Raise(pegs[peg], "OnClick", EventArgs.Empty);
+
         static bool Near(Color a, Color b) => Math.Abs(a.R - b.R) + Math.Abs(a.G - b.G) + Math.Abs(a.B - b.B) < 60;
 
         /// <summary>
@@ -106,12 +108,12 @@ namespace Tests
         public void ClickingAPegHighlightsItsTopDiscAndClickingAnotherMovesItThere()
         {
             Start(3);
-            Ui.Click(pegs[0]);
+            Click(0);
             AssertPegs(3, new[] { 3, 2, -1 }, new int[0], new int[0]);
-            Ui.Click(pegs[2]);
+            Click(2);
             AssertPegs(3, new[] { 3, 2 }, new int[0], new[] { 1 });
-            Ui.Click(pegs[0]);
-            Ui.Click(pegs[1]);
+            Click(0);
+            Click(1);
             AssertPegs(3, new[] { 3 }, new[] { 2 }, new[] { 1 });
         }
 
@@ -119,14 +121,14 @@ namespace Tests
         public void ALargerDiscOntoASmallerOneAndAMoveFromAnEmptyPegAreRefused()
         {
             Start(3);
-            Ui.Click(pegs[0]);
-            Ui.Click(pegs[2]);
-            Ui.Click(pegs[0]);
-            Assert.Equal("Nie wolno kłaść większego krążka na mniejszym", Ui.AnswerMessageBox(() => Ui.Click(pegs[2])));
+            Click(0);
+            Click(2);
+            Click(0);
+            Assert.Equal("Nie wolno kłaść większego krążka na mniejszym", Ui.AnswerMessageBox(() => Click(2)));
             AssertPegs(3, new[] { 3, 2 }, new int[0], new[] { 1 });
 
-            Ui.Click(pegs[1]);
-            Assert.Equal("Brak krążków do przeniesienia", Ui.AnswerMessageBox(() => Ui.Click(pegs[0])));
+            Click(1);
+            Assert.Equal("Brak krążków do przeniesienia", Ui.AnswerMessageBox(() => Click(0)));
             AssertPegs(3, new[] { 3, 2 }, new int[0], new[] { 1 });
         }
 

@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
@@ -14,7 +13,7 @@ namespace Tests
         static void Type(TextBox box, string address, Keys keys)
         {
             box.Text = address;
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { new KeyEventArgs(keys) });
+            Ui.Raise(box, "OnKeyDown", new KeyEventArgs(keys));
         }
 
         [Fact]

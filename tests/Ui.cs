@@ -31,10 +31,10 @@ namespace Tests
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
 
-        /// <summary>A click on the control, as its Click handlers get it.</summary>
-        public static void Click(Control control)
+        /// <summary>Raises one of the control's events (OnClick, OnKeyDown...) as a person's input does.</summary>
+        public static void Raise(Control control, string method, EventArgs e)
         {
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
         }
 
         /// <summary>Runs the action and closes the message box that it opens, as a person presses OK; returns the box's text.</summary>
