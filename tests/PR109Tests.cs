@@ -7,7 +7,15 @@ namespace Tests
     public class PR109Tests
     {
         // The square's top edge runs along y = 10, the circle's top touches y = 20, both at x = 85.
-        static bool SquareShown(Form form) => Ui.Shows(Ui.Shot(form), 85, 10, Color.DarkBlue);
+        static bool SquareEdge(Form form, Color color)
+        {
+            using (Bitmap shot = Ui.Shot(form))
+            {
+                return Ui.Shows(shot, 85, 10, color);
+            }
+        }
+
+        static bool SquareShown(Form form) => SquareEdge(form, Color.DarkBlue);
 
         static bool CircleShown(Form form)
         {
@@ -37,7 +45,7 @@ namespace Tests
                 Assert.True(SquareShown(form) && CircleShown(form));
 
                 kwadrat.Checked = false;
-                Assert.True(Ui.Shows(Ui.Shot(form), 85, 10, Color.FromName("Control")));
+                Assert.True(SquareEdge(form, Color.FromName("Control")));
                 Assert.True(CircleShown(form));
                 kolo.Checked = false;
                 Assert.False(CircleShown(form));
