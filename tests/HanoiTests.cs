@@ -102,6 +102,13 @@ namespace Tests
         {
             Start(5);
             AssertPegs(5, new[] { 5, 4, 3, 2, 1 }, new int[0], new int[0]);
+
+            // A count chosen during a game takes effect at the next Start.
+            Item("krazki3ToolStripMenuItem").PerformClick();
+            Click(0);
+            AssertPegs(5, new[] { 5, 4, 3, 2, -1 }, new int[0], new int[0]);
+            Item("startToolStripMenuItem").PerformClick();
+            AssertPegs(3, new[] { 3, 2, 1 }, new int[0], new int[0]);
         }
 
         [Fact]

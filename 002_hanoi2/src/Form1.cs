@@ -16,6 +16,7 @@ namespace hanoi2
 		int zrodlo,cel;
 		int kod = 0;
 		int ile_krazkow = 0;
+		int ile_wybranych = 0;
 
 		SolidBrush pedzel;
 
@@ -123,11 +124,17 @@ namespace hanoi2
 				grafika2.DrawImage(i2, panel2.Width / 2 - panel1.Width / (ile_krazkow - patyk[2, max_k[2]] + 1) / 2, panel1.Height - max_k[2] * 20, panel1.Width / (ile_krazkow - patyk[2, max_k[2]] + 1), 20);
 			}
 			
+			i.Dispose();
+			i2.Dispose();
+			grafika.Dispose();
+			grafika1.Dispose();
+			grafika2.Dispose();
 		}
 
 		private void startToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			// Discs left on pegs 1 and 2 are not cleared; resetting max_k alone hides them.
+			ile_krazkow = ile_wybranych;
 			max_k[0] = ile_krazkow;
 			max_k[1] = 0;
 			max_k[2] = 0;
@@ -150,7 +157,7 @@ namespace hanoi2
 			krazki5ToolStripMenuItem.Checked = false;
 			krazki7ToolStripMenuItem.Checked = false;
 
-			ile_krazkow = 3;
+			ile_wybranych = 3;
 		}
 
 		private void krazki5ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -160,7 +167,7 @@ namespace hanoi2
 			krazki5ToolStripMenuItem.Checked = true;
 			krazki7ToolStripMenuItem.Checked = false;
 
-			ile_krazkow = 5;
+			ile_wybranych = 5;
 		}
 
 		private void krazki7ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -170,7 +177,7 @@ namespace hanoi2
 			krazki5ToolStripMenuItem.Checked = false;
 			krazki7ToolStripMenuItem.Checked = true;
 
-			ile_krazkow = 7;
+			ile_wybranych = 7;
 		}
 
 
