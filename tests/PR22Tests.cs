@@ -13,7 +13,10 @@ namespace Tests
                 form.Show();
                 Assert.Equal(Color.White, form.TransparencyKey);
                 Assert.NotNull(form.BackgroundImage);
-                Assert.True(Ui.Shows(Ui.Shot(form), form.ClientSize.Width / 2, form.ClientSize.Height / 2, Color.SteelBlue));
+                using (Bitmap shot = Ui.Shot(form))
+                {
+                    Assert.True(Ui.Shows(shot, form.ClientSize.Width / 2, form.ClientSize.Height / 2, Color.SteelBlue));
+                }
             }
         }
     }
