@@ -47,11 +47,7 @@ namespace PR_12_5
         {
             if (this.components != null)
             {
-                global::System.IDisposable disposable = this.components;
-                if (disposable != null)
-                {
-                    disposable.Dispose();
-                }
+                this.components.Dispose();
             }
         }
 
@@ -65,81 +61,51 @@ namespace PR_12_5
             this.button3 = new global::System.Windows.Forms.Button();
             this.SuspendLayout();
 
-            global::System.Drawing.Size size;
-            global::System.Drawing.SizeF sizeF;
-            global::System.Drawing.Size size2;
-            global::System.Drawing.Point location;
-            global::System.Drawing.Size size3;
-            global::System.Drawing.Point location2;
-            global::System.Drawing.Size size4;
-            global::System.Drawing.Point location3;
-            global::System.Drawing.Size size5;
-            global::System.Drawing.Point location4;
-            global::System.Drawing.Size size6;
-            global::System.Drawing.Point location5;
-            global::System.Drawing.Size size7;
-            global::System.Drawing.Point location6;
-            global::System.Drawing.Size size8, size9;
-            global::System.Drawing.Point location7 = new global::System.Drawing.Point(12, 12);
-            this.webBrowser1.Location = location7;
-            size9 = new global::System.Drawing.Size(20, 20);
-            this.webBrowser1.MinimumSize = size9;
+            this.webBrowser1.Location = new global::System.Drawing.Point(12, 12);
+            this.webBrowser1.MinimumSize = new global::System.Drawing.Size(20, 20);
             this.webBrowser1.Name = "webBrowser1";
-            size8 = new global::System.Drawing.Size(335, 239);
-            this.webBrowser1.Size = size8;
+            this.webBrowser1.Size = new global::System.Drawing.Size(335, 239);
             this.webBrowser1.TabIndex = 0;
 
-            location6 = new global::System.Drawing.Point(12, 257);
-            this.textBox1.Location = location6;
+            this.textBox1.Location = new global::System.Drawing.Point(12, 257);
             this.textBox1.Name = "textBox1";
-            size7 = new global::System.Drawing.Size(616, 20);
-            this.textBox1.Size = size7;
+            this.textBox1.Size = new global::System.Drawing.Size(616, 20);
             this.textBox1.TabIndex = 1;
             this.textBox1.KeyDown += this.textBox1_KeyDown;
            
-            location5 = new global::System.Drawing.Point(353, 12);
-            this.textBox2.Location = location5;
+            this.textBox2.Location = new global::System.Drawing.Point(353, 12);
             this.textBox2.Multiline = true;
             this.textBox2.Name = "textBox2";
-            size6 = new global::System.Drawing.Size(275, 239);
-            this.textBox2.Size = size6;
+            this.textBox2.Size = new global::System.Drawing.Size(275, 239);
             this.textBox2.TabIndex = 2;
             
-            location4 = new global::System.Drawing.Point(19, 297);
-            this.button1.Location = location4;
+            this.button1.Location = new global::System.Drawing.Point(19, 297);
             this.button1.Name = "button1";
-            size5 = new global::System.Drawing.Size(75, 23);
-            this.button1.Size = size5;
+            this.button1.Size = new global::System.Drawing.Size(75, 23);
             this.button1.TabIndex = 3;
             this.button1.Text = "Wstecz";
             this.button1.UseVisualStyleBackColor = true;
             this.button1.Click += this.button1_Click;
 
-            location3 = new global::System.Drawing.Point(100, 297);
-            this.button2.Location = location3;
+            this.button2.Location = new global::System.Drawing.Point(100, 297);
             this.button2.Name = "button2";
-            size4 = new global::System.Drawing.Size(75, 23);
-            this.button2.Size = size4;
+            this.button2.Size = new global::System.Drawing.Size(75, 23);
             this.button2.TabIndex = 4;
             this.button2.Text = "Naprzód";
             this.button2.UseVisualStyleBackColor = true;
             this.button2.Click += this.button2_Click;
             
-            location2 = new global::System.Drawing.Point(194, 297);
-            this.button3.Location = location2;
+            this.button3.Location = new global::System.Drawing.Point(194, 297);
             this.button3.Name = "button3";
-            size3 = new global::System.Drawing.Size(75, 23);
-            this.button3.Size = size3;
+            this.button3.Size = new global::System.Drawing.Size(75, 23);
             this.button3.TabIndex = 5;
             this.button3.Text = "Wyświetl";
             this.button3.UseVisualStyleBackColor = true;
             this.button3.Click += this.button3_Click;
 
-            sizeF = new global::System.Drawing.SizeF(6f, 13f);
-            this.AutoScaleDimensions = sizeF;
+            this.AutoScaleDimensions = new global::System.Drawing.SizeF(6f, 13f);
             this.AutoScaleMode = global::System.Windows.Forms.AutoScaleMode.Font;
-            size2 = new global::System.Drawing.Size(640, 335);
-            this.ClientSize = size2;
+            this.ClientSize = new global::System.Drawing.Size(640, 335);
             this.Controls.Add(this.button3);
             this.Controls.Add(this.button2);
             this.Controls.Add(this.button1);
@@ -192,7 +158,7 @@ namespace PR_12_5
             }
         }
 
-        protected override void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
+        protected override void Dispose(bool disposing)
         {
             if (disposing)
             {
