@@ -29,8 +29,7 @@ public class Form1 : System.Windows.Forms.Form
     {
         if (this.components != null)
         {
-            System.IDisposable disposable = this.components;
-            disposable.Dispose();
+            this.components.Dispose();
         }
     }
 
@@ -72,17 +71,16 @@ public class Form1 : System.Windows.Forms.Form
     {
         // Setting Url starts an asynchronous navigation, so the click returns before the page
         // loads.
-        System.Uri uri = new System.Uri("http://publisher.example");
-        this.webBrowser1.Url = uri;
+        this.webBrowser1.Url = new System.Uri("http://publisher.example");
     }
 
     /// <summary>
     /// Disposing is true for an explicit Dispose and false from the finalizer; only the explicit
     /// path releases components, and base.Dispose runs even if that release throws.
     /// </summary>
-    protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool e)
+    protected override void Dispose(bool disposing)
     {
-        if (e)
+        if (disposing)
         {
             try
             {
