@@ -30,7 +30,7 @@ namespace PR_10_9
 		{
 			if (this.components != null)
 			{
-				((IDisposable)this.components).Dispose();
+				this.components.Dispose();
 			}
 		}
 
@@ -69,38 +69,22 @@ namespace PR_10_9
 
 		private void rysuj_kwadrat(Color kolor)
 		{
-			Pen pen = null;
-			Graphics graphics = null;
-			graphics = base.CreateGraphics();
-			pen = new Pen(kolor, 1f);
+			Graphics graphics = base.CreateGraphics();
+			Pen pen = new Pen(kolor, 1f);
 			graphics.DrawRectangle(pen, 10, 10, 150, 150);
-			if (graphics != null)
-			{
-				((IDisposable)graphics).Dispose();
-			}
-			if (pen != null)
-			{
-				((IDisposable)pen).Dispose();
-			}
+			graphics.Dispose();
+			pen.Dispose();
 		}
 
 		private void rysuj_kolo(Color kolor)
 		{
-			Pen pen = null;
-			Graphics graphics = null;
-			graphics = base.CreateGraphics();
-			pen = new Pen(kolor, 1f);
+			Graphics graphics = base.CreateGraphics();
+			Pen pen = new Pen(kolor, 1f);
 			// The circle's box, 20 to 150, sits 10 pixels inside the square's edges at 10 and 160,
 			// so erasing one shape never cuts into the other.
 			graphics.DrawEllipse(pen, 20, 20, 130, 130);
-			if (graphics != null)
-			{
-				((IDisposable)graphics).Dispose();
-			}
-			if (pen != null)
-			{
-				((IDisposable)pen).Dispose();
-			}
+			graphics.Dispose();
+			pen.Dispose();
 		}
 
 		private void checkBox1_CheckedChanged(object sender, EventArgs e)
