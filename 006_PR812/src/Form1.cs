@@ -17,13 +17,11 @@ namespace PR_8_12
             // Rows exist only after columns are set; five rows back the five colour lines.
             this.dataGridView1.RowCount = 5;
 
-            Color AliceBlue = Color.AliceBlue, Beige = Color.Beige, Bisque = Color.Bisque, Blue = Color.Blue, ForestGreen = Color.ForestGreen;
-
-            this.dataGridView1.Rows[0].DefaultCellStyle.BackColor = AliceBlue;
-            this.dataGridView1.Rows[1].DefaultCellStyle.BackColor = Beige;
-            this.dataGridView1.Rows[2].DefaultCellStyle.BackColor = Bisque;
-            this.dataGridView1.Rows[3].DefaultCellStyle.BackColor = Blue;
-            this.dataGridView1.Rows[4].DefaultCellStyle.BackColor = ForestGreen;
+            this.dataGridView1.Rows[0].DefaultCellStyle.BackColor = Color.AliceBlue;
+            this.dataGridView1.Rows[1].DefaultCellStyle.BackColor = Color.Beige;
+            this.dataGridView1.Rows[2].DefaultCellStyle.BackColor = Color.Bisque;
+            this.dataGridView1.Rows[3].DefaultCellStyle.BackColor = Color.Blue;
+            this.dataGridView1.Rows[4].DefaultCellStyle.BackColor = Color.ForestGreen;
         }
 
         private void button1_Click(object sender, EventArgs e)
