@@ -36,28 +36,14 @@ namespace PR_2_2
 		/// </summary>
 		private void InitializeComponent()
 		{
-			System.Resources.ResourceManager manager=null;
-			try
-			{
-				Type type=this.GetType();
-				manager=new System.Resources.ResourceManager(type);
-			}
-			catch (Exception)
-			{
-			}
-			System.Drawing.Size size=new Size(592,373);
-			this.ClientSize=size;
+			System.Resources.ResourceManager manager=new System.Resources.ResourceManager(this.GetType());
+			this.ClientSize=new Size(592,373);
 			this.Name = "Form1";
 			this.Text = "Form1";
-			if (manager != null)
-			{
-				this.BackgroundImage=(System.Drawing.Image)manager.GetObject("$this.BackgroundImage");
-			}
-			System.Drawing.SizeF sizef=new System.Drawing.SizeF(6,13);
-			this.AutoScaleDimensions=sizef;
+			this.BackgroundImage=(System.Drawing.Image)manager.GetObject("$this.BackgroundImage");
+			this.AutoScaleDimensions=new System.Drawing.SizeF(6,13);
 			this.AutoScaleMode=System.Windows.Forms.AutoScaleMode.Font;
-			System.Drawing.Color color=Color.White;
-			this.TransparencyKey=color;
+			this.TransparencyKey=Color.White;
 			this.ResumeLayout(false);
 		}
 		#endregion
